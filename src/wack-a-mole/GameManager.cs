@@ -45,7 +45,7 @@ public class GameManager : MonoBehaviour
             yield return new WaitForSeconds(SpawnRate);
             int index = Random.Range(0, targets.Count);
             Instantiate(targets[index]);
-            Scoretext.gameObject.SetActive(true);
+            ScoreText.gameObject.SetActive(true);
         }
     }
 
