@@ -52,7 +52,7 @@ public class Target : MonoBehaviour
         gameManager.SFXrandom.Play();
         Instantiate(ExplosionParticle ,transform.position, 
             ExplosionParticle.transform.rotation);
-        if (gameObject.CompareTag("Good 3"))
+        if (gameObject.CompareTag("Good 3") && gameManager.isgameactive)
         {
             int randomscore = Random.Range(10, 50);
             gameManager.updatescore(randomscore);
