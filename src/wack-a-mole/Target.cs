@@ -6,7 +6,7 @@ public class Target : MonoBehaviour
     public Rigidbody targetRB;
     public float boxthrowspeed = 20.0f;
     private float minspeed = 12;
-    private float maxspped = 18;
+    private float maxspeed = 18;
     private float torque = 10;
     private float xrange = 4;
     private float ySpawnPos = -2f;
@@ -33,7 +33,7 @@ public class Target : MonoBehaviour
 
     Vector3 RandomForce()
     {
-        return Vector3.up * Random.Range(minspeed, maxspped);
+        return Vector3.up * Random.Range(minspeed, maxspeed);
     }
 
     float RandomTorque() 
